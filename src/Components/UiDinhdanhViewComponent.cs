@@ -11,7 +11,6 @@ using GALREVAN.PortalMVC.Configs;
 using GALREVAN.PortalMVC.Models;
 using GALREVAN.PortalMng.Business;
 using System;
-using System.Collections.Concurrent;
 using System.Threading.Tasks;
 
 namespace GALREVAN.PortalModules.UiDinhdanh.Components
